@@ -186,7 +186,7 @@ namespace Eco.Mods.TechTree
             // The base craft time is 15 minutes, adjusted by MortaringSkill and the focused and
             // parallel speed talents.
             this.CraftMinutes = CreateCraftTimeValue(typeof(DoubleStoneArchRecipe), Item.Get<DoubleStoneArchItem>().UILink(), 15, typeof(MortaringSkill), typeof(MortaringFocusedSpeedTalent), typeof(MortaringParallelSpeedTalent));
-            this.Initialize(Localizer.DoStr("Arch - Large Stone Arch"), typeof(LargeStoneArchRecipe));
+            this.Initialize(Localizer.DoStr("Arch - Large Stone Arch"), typeof(DoubleStoneArchRecipe));
 
             CraftingComponent.AddRecipe(typeof(MasonryTableObject), this);
         }
