@@ -105,7 +105,7 @@ namespace Eco.Gameplay.DynamicValues
             this.baseValue = baseValue;
             this.skillType = skillType;
             this.strategy = strategy;
-            this.talentTypes = talentTypes ?? new Type[0];
+            this.talentTypes = talentTypes;
         }
 
         public float GetValue(Player player)
