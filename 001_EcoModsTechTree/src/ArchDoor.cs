@@ -25,7 +25,7 @@ namespace Eco.Mods.TechTree
         /// </summary>
         public override LocString DisplayName { get { return Localizer.DoStr("Arch Door"); } }
         public override bool HasTier { get { return true; } }
-        public override int Tier { get { return (int)1; } }
+        public override int Tier { get { return 1; } }
 
         protected override void Initialize()
         {
@@ -120,7 +120,7 @@ namespace Eco.Mods.TechTree
     {
         public override LocString DisplayName { get { return Localizer.DoStr("Double Stone Arch"); } }
         public override bool HasTier { get { return true; } }
-        public override int Tier { get { return (int)1; } }
+        public override int Tier { get { return 1; } }
 
         protected override void Initialize()
         {
@@ -222,7 +222,7 @@ namespace Eco.Mods.TechTree
     {
         public override LocString DisplayName { get { return Localizer.DoStr("Granite Arch"); } }
         public override bool HasTier { get { return true; } }
-        public override int Tier { get { return (int)1; } }
+        public override int Tier { get { return 1; } }
 
         protected override void Initialize()
         {
@@ -316,7 +316,7 @@ namespace Eco.Mods.TechTree
     {
         public override LocString DisplayName { get { return Localizer.DoStr("Limestone Arch"); } }
         public override bool HasTier { get { return true; } }
-        public override int Tier { get { return (int)1; } }
+        public override int Tier { get { return 1; } }
 
         protected override void Initialize()
         {
