@@ -9,7 +9,6 @@ using Eco.World.Blocks;
 namespace Eco.Mods.TechTree
 {
     using Eco.Gameplay.Objects;
-    using Eco.Shared.Serialization;
 
     /// <summary>
     /// Plain block type with no members; nothing in these files places it or refers to it.

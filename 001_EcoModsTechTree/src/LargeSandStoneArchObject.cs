@@ -22,9 +22,6 @@ using Eco.World.Blocks;
 
 namespace Eco.Mods.TechTree
 {
-    using Eco.Gameplay.Objects;
-    using Eco.Shared.Serialization;
-
     /// <summary>
     /// Placeable sandstone arch. Placement needs the attachment and solid-ground components, so it
     /// must stand on solid ground.

@@ -20,10 +20,6 @@ using Eco.World;
 using Eco.World.Blocks;
 namespace Eco.Mods.TechTree
 {
-    using Eco.Gameplay.Objects;
-    using Eco.Shared.Serialization;
-    using Eco.World.Blocks;
-
     /// <summary>
     /// Wall, Solid and Constructed make each filled cell act as a built solid wall.
     /// </summary>

@@ -22,9 +22,6 @@ using Eco.World.Blocks;
 
 namespace Eco.Mods.TechTree
 {
-    using Eco.Gameplay.Objects;
-    using Eco.Shared.Serialization;
-
     /// <summary>
     /// Placeable stone arch. It uses the same footprint and components as the sandstone arch.
     /// </summary>

@@ -20,10 +20,6 @@ using Eco.World;
 using Eco.World.Blocks;
 namespace Eco.Mods.TechTree
 {
-    using Eco.Gameplay.Objects;
-    using Eco.Shared.Serialization;
-    using Eco.World.Blocks;
-
     /// <summary>
     /// Each occupied cell of the stone arch is a solid constructed wall block.
     /// </summary>
