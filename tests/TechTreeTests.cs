@@ -11,9 +11,9 @@ namespace Eco.Mods.TechTree.Tests
     using Stubs;
     using Xunit;
 
-    public class JobTests
+    public class TechTreeTests
     {
-        static JobTests() => GameServer.Start(typeof(ArchDoorRecipe).Assembly, typeof(YellowStainedGlassRecipe).Assembly);
+        static TechTreeTests() => GameServer.Start(typeof(ArchDoorRecipe).Assembly, typeof(YellowStainedGlassRecipe).Assembly);
 
         static Player PlayerWith(Type skill, int level, params Type[] talents)
         {
